@@ -61,7 +61,9 @@ public class LevelSelectionTests : SceneTest {
 
 	[Fact]
 	public void MuteFlagHidesOrShowsTheSoundObject() {
-		Start("chselection", "pref mmute 1");
+		Start("chselection", "pref mmute 2");
+		Assert.True(Shown("sound"));
+		Run("pref mmute 1");
 		Assert.False(Shown("sound"));
 		Run("pref mmute 2");
 		Assert.False(Shown("sound"));
