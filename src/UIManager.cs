@@ -29,6 +29,7 @@ public class UIManager : MonoBehaviour {
 
 	public string level1;
 	public int levelselection;
+	private IEnumerator pausedelay;
 	// Use this for initialization
 	void Start () {
 
@@ -147,7 +148,7 @@ public class UIManager : MonoBehaviour {
 		lm11.MoveIn();
 		// Time stops half a second after the card moves in, which gives the ease animation time to
 		// play.
-		StartCoroutine(DelaySomething());
+		StartCoroutine(pausedelay = DelaySomething());
 
 
 		pausebutton.SetActive(false);
@@ -157,6 +158,7 @@ public class UIManager : MonoBehaviour {
 
 	public void resumit(){
 		lm11.MoveOut();
+		StopCoroutine(pausedelay);
 
 		Time.timeScale=1;
 

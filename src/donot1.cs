@@ -6,9 +6,9 @@ public class donot1 : MonoBehaviour {
 
 	
 	/// <summary>
-	/// Lowercase start is not a Unity message, so this line is never called by the engine.
+	/// Clears the flag, so music made again after a scene has ended it is kept.
 	/// </summary>
-	void start () {
+	void Start () {
 		
 		PlayerPrefs.SetInt ("created1", 0);
 	}

@@ -5,9 +5,9 @@ public class donot3 : MonoBehaviour {
 	public int created3=0;
 	
 	/// <summary>
-	/// Lowercase start is not a Unity message, so this line is never called by the engine.
+	/// Clears the flag, so music made again after a scene has ended it is kept.
 	/// </summary>
-	void start () {
+	void Start () {
 		
 		PlayerPrefs.SetInt ("created3", 0);
 	}

@@ -69,13 +69,15 @@ public class LevelTests : SceneTest {
 	}
 
 	[Fact]
-	public void MusicOutlivesALoadUntilLevel1EndsIt() {
+	public void MusicOutlivesALoadUntilLevel1EndsItAndIsKeptWhenMadeAgain() {
 		string[] music = { "music", "music1", "music2", "music3" };
 		Start("menusence", "load other");
 		Assert.All(music, name => Assert.True(Shown(name)));
 		Assert.Equal(1, PlayerPrefs.GetInt("ins3"));
 		Run("load level1", "wait 0.02");
 		Assert.All(music, name => Assert.False(Shown(name)));
+		Run("load menusence", "load other");
+		Assert.All(music, name => Assert.True(Shown(name)));
 	}
 
 	[Fact]

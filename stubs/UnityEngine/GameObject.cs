@@ -81,6 +81,8 @@ namespace UnityEngine
 		internal bool started;
 
 		public void StartCoroutine(IEnumerator routine) => Engine.Step(this, routine);
+
+		public void StopCoroutine(IEnumerator routine) => Engine.Stop(routine);
 	}
 
 	public class WaitForSeconds {
