@@ -13,16 +13,16 @@ namespace CnControls
 		public override void OnDrag(PointerEventData eventData){
 			base.OnDrag (eventData);
 
-			float axis1Value = HorizintalAxis.Value;
-			float axis2Value = VerticalAxis.Value;
+			float horizontalValue = HorizintalAxis.Value;
+			float verticalValue = VerticalAxis.Value;
 
-			float axis1Sign = Mathf.Sign(axis1Value);
-			float axis2Sign = Mathf.Sign(axis2Value);
+			float horizontalSign = Mathf.Sign(horizontalValue);
+			float verticalSign = Mathf.Sign(verticalValue);
 
 			// The curve takes magnitude only, so it shapes both directions alike; an axis value of
 			// -0.5 becomes -Evaluate(0.5).
-			HorizintalAxis.Value = axis1Sign * SensitivityCurve.Evaluate(axis1Sign * axis1Value);
-			VerticalAxis.Value = axis2Sign * SensitivityCurve.Evaluate(axis2Sign * axis2Value);
+			HorizintalAxis.Value = horizontalSign * SensitivityCurve.Evaluate(horizontalSign * horizontalValue);
+			VerticalAxis.Value = verticalSign * SensitivityCurve.Evaluate(verticalSign * verticalValue);
 		}
 	}
 }
